@@ -1,0 +1,80 @@
+using UnityEngine;
+
+public class Collisionwhale : MonoBehaviour {
+	public float Speed;
+	GameObject Boat;
+	float Dist;
+	float T;
+	public int animSpeed = 8;
+
+
+
+	void Awake(){
+	
+		// Needs an object tagged player at Awake, or Update throws.
+		Boat =GameObject.FindGameObjectWithTag("player");
+
+	}
+	void Start () {
+	
+	}
+	void OnCollisionEnter(Collision col)
+	{
+		if (col.gameObject.tag == "player") {
+		
+
+			if (PlayerPrefs.HasKey ("soundstate")) {
+				int a = PlayerPrefs.GetInt ("soundstate");
+				if (a == 0) {
+
+					SoundManager.instance.explosionplay();
+
+				
+				}
+			}
+
+			// A soundstate of 1 mutes the explosion source before the play call below.
+			if (PlayerPrefs.HasKey ("soundstate")) {
+				int a = PlayerPrefs.GetInt ("soundstate");
+				if (a == 1) {
+					
+					SoundManager.instance.explosioon.mute=true;
+					
+				}
+			}
+
+			SoundManager.instance.explosionplay();
+
+
+		}
+
+	}
+	// Update is called once per frame
+	void Update () {
+
+		// Chasing and turning stop once health reaches zero.
+		if(Control.Instance.currentHealth>0)
+		{
+
+		Dist= Vector3.Distance(gameObject.transform.position,Boat.transform.position);
+
+		if (Dist<20f)
+		{
+			T+=Time.deltaTime;
+				// Within 20 units, health drops by 1 every half second, about 2 per second.
+				if (T>=0.5)
+				{
+					Control.Instance.currentHealth--;
+					T=0;
+				}
+
+			gameObject.transform.position=Vector3.MoveTowards(transform.position,Boat.transform.position,Time.deltaTime*Speed);
+
+		}
+			// Faces the boat at any distance, but only moves inside 20 units.
+			gameObject.transform.LookAt(Boat.transform.position);
+
+		}
+	
+	}
+}

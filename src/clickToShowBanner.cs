@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class clickToShowBanner : MonoBehaviour {
+	private AdmobVNTIS x ;
+	// Use this for initialization
+	void Start () {
+		x = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+	}
+	
+	void OnMouseDown(){
+		x.showBanner();
+		// Shows 30% of screen size, e.g. 1080 wide gives 324.
+		GetComponent<GUIText>().text = 
+			(0.3*Screen.width) + " " +
+			(0.3*Screen.height)
+				;
+	}
+
+}
