@@ -440,6 +440,7 @@ public class EventManager : MonoBehaviour {
 				Second10Levels. SetActive(false);
 				CrossMarket.Instance.ShowAd();
 				escapeState = EscapeState.ManiMenu;
+				mainState = MainState.MENU;
                 GameObject.FindGameObjectWithTag("inter").GetComponent<AdmobVNTIS_Interstitial>().showInterstitialImmediately();
 			}
 			break;
