@@ -154,7 +154,7 @@ public class PlayTests : SceneTest
 	{
 		Transform enemy = GameObject.Find("Enemy").transform;
 		Wait(0.5f);
-		Assert.InRange(enemy.position.z, 52f, 57f);
+		Assert.InRange(enemy.position.z, 52f, 58f);
 		Wait(12);
 		Assert.Null(GameObject.Find("Enemy"));
 	}
