@@ -92,7 +92,7 @@ public static class Scene
 
 		GameObject enemy = Place("Enemy", new Vector3(5, 0, 60));
 		enemy.tag = "obs";
-		enemy.AddComponent<EnemyMovement>().speed = 300f;
+		enemy.AddComponent<EnemyMovement>().speed = 10f;
 		enemy.AddComponent<Rigidbody>().useGravity = false;
 		enemy.AddComponent<BoxCollider>();
 

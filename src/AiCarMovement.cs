@@ -36,6 +36,6 @@ public class AiCarMovement : MonoBehaviour
 	{
 		transform.Translate(Vector3.forward * (float)speedAiCar * Time.deltaTime);
 		// Turn rate grows with speed; turnRight of -1, 0 or 1 sets direction.
-		transform.localEulerAngles += new Vector3 (turnRight * AiCarRotationSpeed * speedAiCar * Time.deltaTime, 0, 0);
+		transform.localEulerAngles += new Vector3 (0, turnRight * AiCarRotationSpeed * speedAiCar * Time.deltaTime, 0);
 	}
 }

@@ -112,8 +112,8 @@ public class Control : MonoBehaviour {
 		Score.text = string.Empty + StaticClass.score;
 		Coins.text = string.Empty + StaticClass.coins;
 
-		// Seconds fill the digits, e.g. 125.3 shows "1 : 25" and 75 shows "0 : 75".
-		EventManager.instance.RemainingTimeText.text = SecondsRemainig.ToString("0 : 00");
+		// Minutes and seconds, rounded to the second, e.g. 125.3 shows "2 : 05" and 75 shows "1 : 15".
+		EventManager.instance.RemainingTimeText.text = System.TimeSpan.FromSeconds(System.Math.Round(SecondsRemainig)).ToString("m' : 'ss");
 	}
 	public	void GameOver()
 	{

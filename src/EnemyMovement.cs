@@ -38,7 +38,7 @@ public class EnemyMovement : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		gameObject.GetComponent<Rigidbody>().velocity = new Vector3 (0, 0, -speed * Time.deltaTime);
+		gameObject.GetComponent<Rigidbody>().velocity = new Vector3 (0, 0, -speed);
 
 		// Removed once behind the camera on z; needs an object named Main Camera.
 		if(gameObject.transform.position.z < cam.transform.position.z)

@@ -916,9 +916,9 @@ public class EventManager : MonoBehaviour {
 			}}
 		// The end point is re-enabled one second later, not immediately.
 		Invoke("RestartAfterLevelComplete",1.0f);
-		// The boat is only repositioned when mainState is GAMEPLAY. From any other state this
-		// method resets the UI and sound but leaves the boat where it is.
-		if (mainState == MainState.GAMEPLAY)
+		// The boat is only repositioned when mainState is GAMEPLAY or LEVELCOMPLETE. From any other
+		// state this method resets the UI and sound but leaves the boat where it is.
+		if (mainState == MainState.GAMEPLAY || mainState == MainState.LEVELCOMPLETE)
 		{
 			// Level n uses startPoints, ContentsForLevel and endPoints index n - 1. The timer is
 			// 100 seconds for levels 1 to 10, 150 for 11 to 20, and 200 for 21 to 30. Each of

@@ -44,6 +44,8 @@ public class LevelTests : SceneTest
 		Touch("Boat", "EndPoint1");
 		Wait(3.1f);
 		Click("EventManager", "RestartGame");
+		Assert.Equal(0f, Boat.position.z);
+		Assert.Equal(100f, Control.Instance.SecondsRemainig);
 		Wait(0.9f);
 		Assert.False(LevelManager.Instance.endPoints[0].activeSelf);
 		Wait(0.2f);

@@ -69,7 +69,7 @@ public class PlayTests : SceneTest
 		Assert.Equal("100", Control.Instance.Health.text);
 		Assert.Equal("3", Control.Instance.Coins.text);
 		Assert.Equal("7", Control.Instance.DisScore.text);
-		Assert.Equal("0 : 99", Events.RemainingTimeText.text);
+		Assert.Equal("1 : 39", Events.RemainingTimeText.text);
 
 		Control.Instance.SecondsRemainig = 0.05f;
 		Wait(0.2f);
@@ -169,11 +169,11 @@ public class PlayTests : SceneTest
 		Touch("Sensor", "TurnCollider");
 		Wait(1);
 		Assert.Equal(1, car.GetComponent<AiCarMovement>().turnRight);
-		Assert.InRange(car.localEulerAngles.x, 19f, 21f);
+		Assert.InRange(car.localEulerAngles.y, 19f, 21f);
 		PlayerLoop.Part(GameObject.Find("Sensor"), GameObject.Find("TurnCollider"));
 		Wait(1);
 		Assert.Equal(0, car.GetComponent<AiCarMovement>().turnRight);
-		Assert.InRange(car.localEulerAngles.x, 19f, 21f);
+		Assert.InRange(car.localEulerAngles.y, 19f, 21f);
 	}
 
 	[Fact]
