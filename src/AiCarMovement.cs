@@ -34,7 +34,7 @@ public class AiCarMovement : MonoBehaviour
 
 	void Update ()
 	{
-		transform.Translate(Vector3.forward * (float)speedAiCar * Time.deltaTime);
+		transform.Translate(Vector3.forward * speedAiCar * Time.deltaTime);
 		// Turn rate grows with speed; turnRight of -1, 0 or 1 sets direction.
 		transform.localEulerAngles += new Vector3 (0, turnRight * AiCarRotationSpeed * speedAiCar * Time.deltaTime, 0);
 	}

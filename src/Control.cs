@@ -67,8 +67,7 @@ public class Control : MonoBehaviour {
 	public void CarCollision()
 	{
 
-		// 05 is plain decimal 5.
-		currentHealth -= 05;
+		currentHealth -= 5;
 
 	}
 	public void StaticCollision()

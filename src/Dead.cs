@@ -38,7 +38,7 @@ public class Dead : MonoBehaviour {
 
 		{
 			// Counts seconds spent inside a trigger; leaving resets it to zero.
-			_timerToDrown += 1.0F* Time.deltaTime;
+			_timerToDrown += Time.deltaTime;
 
 			if (_timerToDrown > 2)
 			{

@@ -300,9 +300,8 @@ public class EventManager : MonoBehaviour {
 
 	public void ArrowControlFun()     // first time control setting  as arrow control
 	{
-		// The literal 02 is the integer 2, the value RotationControlSettingFun treats as arrow
-		// control.
-		PlayerPrefs.SetInt ("ControlSetting",02);
+		// 2 is the value RotationControlSettingFun treats as arrow control.
+		PlayerPrefs.SetInt ("ControlSetting",2);
 		settingcontrol.SetActive (false);
 	}
 
