@@ -4,7 +4,7 @@ public class Collisionwhale : MonoBehaviour {
 	public float Speed;
 	GameObject Boat;
 	float Dist;
-	float T;
+	float damageTimer;
 	public int animSpeed = 8;
 
 
@@ -24,8 +24,8 @@ public class Collisionwhale : MonoBehaviour {
 		
 
 			if (PlayerPrefs.HasKey ("soundstate")) {
-				int a = PlayerPrefs.GetInt ("soundstate");
-				if (a == 0) {
+				int soundstate = PlayerPrefs.GetInt ("soundstate");
+				if (soundstate == 0) {
 
 					SoundManager.instance.explosionplay();
 
@@ -35,8 +35,8 @@ public class Collisionwhale : MonoBehaviour {
 
 			// A soundstate of 1 mutes the explosion source before the play call below.
 			if (PlayerPrefs.HasKey ("soundstate")) {
-				int a = PlayerPrefs.GetInt ("soundstate");
-				if (a == 1) {
+				int soundstate = PlayerPrefs.GetInt ("soundstate");
+				if (soundstate == 1) {
 					
 					SoundManager.instance.explosioon.mute=true;
 					
@@ -60,12 +60,12 @@ public class Collisionwhale : MonoBehaviour {
 
 		if (Dist<20f)
 		{
-			T+=Time.deltaTime;
+			damageTimer+=Time.deltaTime;
 				// Within 20 units, health drops by 1 every half second, about 2 per second.
-				if (T>=0.5)
+				if (damageTimer>=0.5)
 				{
 					Control.Instance.currentHealth--;
-					T=0;
+					damageTimer=0;
 				}
 
 			gameObject.transform.position=Vector3.MoveTowards(transform.position,Boat.transform.position,Time.deltaTime*Speed);

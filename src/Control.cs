@@ -124,8 +124,8 @@ public class Control : MonoBehaviour {
 
 		// soundstate 0 unmutes and 1 mutes the explosion; a missing key leaves it as is.
 		if (PlayerPrefs.HasKey ("soundstate")) {
-			int a = PlayerPrefs.GetInt ("soundstate");
-			if (a == 0) {
+			int soundstate = PlayerPrefs.GetInt ("soundstate");
+			if (soundstate == 0) {
 				
 				SoundManager.instance.explosioon.mute=false;
 				
@@ -133,8 +133,8 @@ public class Control : MonoBehaviour {
 			}
 		}
 		if (PlayerPrefs.HasKey ("soundstate")) {
-			int a = PlayerPrefs.GetInt ("soundstate");
-			if (a == 1) {
+			int soundstate = PlayerPrefs.GetInt ("soundstate");
+			if (soundstate == 1) {
 				
 				SoundManager.instance.explosioon.mute=true;
 				
@@ -150,15 +150,15 @@ public class Control : MonoBehaviour {
 	{
 
 		if (PlayerPrefs.HasKey ("soundstate")) {
-			int a = PlayerPrefs.GetInt ("soundstate");
-			if (a == 0) {
+			int soundstate = PlayerPrefs.GetInt ("soundstate");
+			if (soundstate == 0) {
 
 
 			}
 		}
 		if (PlayerPrefs.HasKey ("soundstate")) {
-			int a = PlayerPrefs.GetInt ("soundstate");
-			if (a == 1) {
+			int soundstate = PlayerPrefs.GetInt ("soundstate");
+			if (soundstate == 1) {
 
 			}
 		}

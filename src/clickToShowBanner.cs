@@ -1,14 +1,14 @@
 using UnityEngine;
 
 public class clickToShowBanner : MonoBehaviour {
-	private AdmobVNTIS x ;
+	private AdmobVNTIS banner ;
 	// Use this for initialization
 	void Start () {
-		x = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		banner = (AdmobVNTIS) GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 	}
 	
 	void OnMouseDown(){
-		x.showBanner();
+		banner.showBanner();
 		// Shows 30% of screen size, e.g. 1080 wide gives 324.
 		GetComponent<GUIText>().text = 
 			(0.3*Screen.width) + " " +
